@@ -83,11 +83,13 @@ namespace SmartFavorites
 																						 this.menuItemRootLink,
 																						 this.menuItem4,
 																						 this.menuItemRootExit});
+			this.contextMenu1.Popup += new System.EventHandler(this.contextMenu1_Popup);
 			// 
 			// menuItemRootFull
 			// 
 			this.menuItemRootFull.Index = 0;
 			this.menuItemRootFull.Text = "Show Full";
+			this.menuItemRootFull.Click += new System.EventHandler(this.labelMenuMiniFull_Click);
 			// 
 			// menuItem2
 			// 
@@ -108,6 +110,7 @@ namespace SmartFavorites
 			// 
 			this.menuItemRootExit.Index = 4;
 			this.menuItemRootExit.Text = "Exit";
+			this.menuItemRootExit.Click += new System.EventHandler(this.labelMenuMiniCLose_Click);
 			// 
 			// labelMenuFront
 			// 
@@ -153,6 +156,7 @@ namespace SmartFavorites
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.ClientSize = new System.Drawing.Size(144, 224);
+			this.ContextMenu = this.contextMenu1;
 			this.Controls.Add(this.labelMenuFront);
 			this.Controls.Add(this.labelMenuMiniFull);
 			this.Controls.Add(this.labelMenuMiniCLose);
@@ -204,8 +208,23 @@ namespace SmartFavorites
             return menuLink1;
         }
 
+		/// <summary>
+		/// Fills Links with one submenu per favourite category, holding that category's links.
+		/// </summary>
 		public void loadMenus() 
 		{
+			this.menuItemRootLink.MenuItems.Clear();
+			ClassXMLFavoritesWork oCategories = new ClassXMLFavoritesWork();
+			foreach (DataRow dr in oCategories.getTableFavorites().Rows)
+			{
+				MenuItem menuLink1 = new MenuItem(dr[DBF_Categories.Name.ToString()].ToString());
+				this.menuItemRootLink.MenuItems.Add(loadWebForMenu(dr[DBF_Categories.ID.ToString()].ToString(), menuLink1));
+			}
+		}
+
+		private void contextMenu1_Popup(object sender, System.EventArgs e)
+		{
+			loadMenus();
 		}
 
 		private void FormFront_Load(object sender, System.EventArgs e)
@@ -258,9 +277,30 @@ namespace SmartFavorites
 			
 		}
 
+		/// <summary>
+		/// Opens the link whose ID stands before the '#' of the item's text.
+		/// </summary>
 		private void menuItemLinks_Click(object sender, System.EventArgs e)
 		{
-			
+			try
+			{
+				// An unregistered copy used for more than 15 days shows the help form instead of
+				// opening the link, as FormHome does.
+				if (!ClassTools.APP_USER_REGISTRED && ClassTools.APP_DAIS_USED > 15)
+				{
+					FormHelp oHelp = new FormHelp();
+					oHelp.ShowDialog();
+					return;
+				}
+				string text = ((MenuItem)sender).Text;
+				string id = text.Substring(0, text.IndexOf("#"));
+				ClassWebEntity web = new ClassXMLWebWork().getWebFromXML(id);
+				ClassURL.openWeb(web.web_url, id, web.web_WebPreferencesBrowse);
+			}
+			catch (Exception oErr)
+			{
+				errorManager(oErr.Message);
+			}
 		}
 
 		private void FormFront_DoubleClick(object sender, System.EventArgs e)

@@ -3306,7 +3306,7 @@ namespace SmartFavorites {
         }
 
         private void menuItemToolsCopyOpen_Click(object sender, System.EventArgs e) {
-
+            listViewLinks_DoubleClick(sender, e);
         }
 
         #endregion

@@ -194,12 +194,11 @@ namespace SmartFavorites
 			base.Cursor = Cursors.WaitCursor;
 			string text = ClassDataSetStructur.APP_MDB;
 			string source = listView1.SelectedItems[0].Text.ToString() + "//" + ClassFIleTools.getFileName(text);
-			// The check is on the local database path, not on the file at the selected drive, so a
-			// missing source on the drive is not caught here.
-			if (!ClassFIleTools.existsFile(text))
+			// The check is on the file at the selected drive that is copied from.
+			if (!ClassFIleTools.existsFile(source))
 			{
 				base.Cursor = Cursors.Default;
-				MessageBox.Show(text + " Not Founded");
+				MessageBox.Show(source + " Not Founded");
 			}
 			else
 			{

@@ -199,9 +199,9 @@ namespace SmartFavorites.Class
             }
             myMD.SaveDataset(dsCateg);
 
-            // Returns the highest ID in the whole table, at least 1, after the save. On an update
-            // this is not necessarily id.
-            return getLastID().ToString();
+            // After an insert this is the new row's ID, the highest in the whole table (at least 1);
+            // after an update it is id itself.
+            return isNew ? getLastID().ToString() : id.ToString();
         }
 
         public bool changeNameCategorieXML(string id, string name)
