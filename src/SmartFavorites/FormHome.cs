@@ -1956,9 +1956,10 @@ namespace SmartFavorites {
                 textBoxSearchText.Text = oSetting.getSetting(setting_keys.LastSearch.ToString(), "");
 
                 string minimizaState = oSetting.getSetting(setting_keys.StartMinmized.ToString(), "0");
-                // "1" means the form starts hidden, with the front form shown in its place.
+                // "1" means the form starts hidden, with the front form shown in its place. The swap
+                // is queued, because a form hidden during its own Load is shown again right after.
                 if (minimizaState.Equals("1")) {
-                    labelMenuFront_Click(null, null);
+                    this.BeginInvoke(new EventHandler(labelMenuFront_Click), new object[] { null, null });
                 }
 
                 navegatoToUrl(ClassTools.SETTING_URLADDRESS);
