@@ -29,7 +29,8 @@ namespace SmartFavorites.Tests
             ClassURL.openWeb("http://bbc.example/4", id, (int)Web_PreferedBrowse.Default);
 
             string[] started = waitForProgram("firefox http://bbc.example/4").Split('\n');
-            Assert.Equal(new[] { "iexplore http://bbc.example/1", "firefox http://bbc.example/2", "xdg-open http://bbc.example/3", "firefox http://bbc.example/4" }, started.Where(l => l != "").OrderBy(l => l.Last()));
+            string[] expected = { "firefox http://bbc.example/2", "firefox http://bbc.example/4", "iexplore http://bbc.example/1", "xdg-open http://bbc.example/3" };
+            Assert.Equal(expected, started.Where(l => l != "").OrderBy(l => l));
             ClassWebEntity web = new ClassXMLWebWork().getWebFromXML(id);
             Assert.Equal(4, web.web_hits);
             Assert.NotEqual("", web.web_LastVisited);

@@ -31,13 +31,18 @@ namespace SmartFavorites.Class
 
         }
 
+        private static string connectionString
+        {
+            get { return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ClassDataSetStructur.APP_MDB; }
+        }
+
         private static OleDbConnection getConnection()
         {
             if (!ClassTools.fileIsThere(ClassDataSetStructur.APP_MDB))
             {
                 createDataBase();
             }
-            return new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ClassDataSetStructur.APP_MDB);
+            return new OleDbConnection(connectionString);
         }
 
         /// <summary>
@@ -46,7 +51,6 @@ namespace SmartFavorites.Class
         /// </summary>
         private static void createDataBase()
         {
-            string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ClassDataSetStructur.APP_MDB;
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 Type catalog = Type.GetTypeFromProgID("ADOX.Catalog");
