@@ -43,7 +43,7 @@ namespace SmartFavorites.Class
 
         public static bool fileIsThere(string path)
         {
-            return File.Exists(path);
+            return ClassFIleTools.existsFile(path);
         }
 
         /// <summary>
