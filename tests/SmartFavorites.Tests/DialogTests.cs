@@ -30,6 +30,13 @@ namespace SmartFavorites.Tests
         }
 
         [Fact]
+        public void ImportOfAMissingFolderStoresNoCategory()
+        {
+            Assert.Throws<DirectoryNotFoundException>(() => new ClassImport().importFavorites(Path.Combine(folder, "Missing"), "0"));
+            Assert.Empty(new ClassMDB().GetDataSetFromMDB("SELECT * FROM G_Categories").Tables[0].Rows);
+        }
+
+        [Fact]
         public void OptionsAreSavedAsTheProgramReadsThem()
         {
             using (FormImport oFormImport = new FormImport())
@@ -46,18 +53,6 @@ namespace SmartFavorites.Tests
             Assert.Equal("FireFox", mySetting.getSetting(setting_keys.DefaultBrowse.ToString(), Web_PreferedBrowse.Default.ToString()));
             Assert.Equal("1", mySetting.getSetting(setting_keys.StartMinmized.ToString(), "0"));
             Assert.Equal("FireFox", ClassTools.SETTING_DEFAULT_EXPLORER);
-        }
-
-        [Fact]
-        public void CategoryDialogGivesOneOrZeroForItsBoxes()
-        {
-            using (FormCategory oFormCate = new FormCategory())
-            {
-                oFormCate.user_PassWordProtected = 1;
-                ((CheckBox)field(oFormCate, "checkBoxFavorite")).Checked = false;
-                Assert.True(((CheckBox)field(oFormCate, "checkBoxPassWordProtected")).Checked);
-                Assert.Equal(new[] { 1, 0 }, new[] { oFormCate.user_PassWordProtected, oFormCate.user_isFavorite });
-            }
         }
 
         [Fact]

@@ -48,11 +48,13 @@ namespace ImportFavorites
         /// </summary>
         public void importFavorites(string folder, string patherID)
         {
+            // The folder is read first, so that a folder that can't be read stores nothing.
+            string[] files = Directory.GetFiles(folder, "*.url");
             ClassXMLFavoritesWork oCategories = new ClassXMLFavoritesWork();
             string id = oCategories.NewCategorieXML(0, new DirectoryInfo(folder).Name, patherID, 0, "", 0, true);
 
             ClassXMLWebWork oWeb = new ClassXMLWebWork();
-            foreach (string file in Directory.GetFiles(folder, "*.url"))
+            foreach (string file in files)
             {
                 ClassWebEntity web = new ClassWebEntity();
                 web.web_PK_Categorie = int.Parse(id);
