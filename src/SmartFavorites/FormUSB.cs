@@ -176,12 +176,24 @@ namespace SmartFavorites
 			// file name of the database.
 			string dest = listView1.SelectedItems[0].Text.ToString() + "//" + ClassFIleTools.getFileName(text);
 			string dest2 = listView1.SelectedItems[0].Text.ToString() + "//" + ClassFIleTools.getFileName(text2);
-			// The database is copied before the executable; the status reads "Copied OK" after
-			// both calls, with no check of either result.
-			ClassFIleTools.copyFile(text, dest);
-			ClassFIleTools.copyFile(text2, dest2);
+			// The database is copied before the executable; with OverWrite unticked a file already
+			// on the drive is kept. The status reads "Copied OK" after both.
+			copyToDisk(text, dest);
+			copyToDisk(text2, dest2);
 			labelWebHits.Text = "Copied OK";
 			base.Cursor = Cursors.Default;
+		}
+
+		private void copyToDisk(string file, string dest)
+		{
+			if (!checkBoxOverwrite.Checked && ClassFIleTools.existsFile(dest))
+			{
+				MessageBox.Show(dest + " Already Exists");
+			}
+			else
+			{
+				ClassFIleTools.copyFile(file, dest);
+			}
 		}
 
 		private void labelCopyFrom_Click(object sender, EventArgs e)
