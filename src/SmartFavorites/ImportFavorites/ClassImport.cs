@@ -80,6 +80,11 @@ namespace ImportFavorites
         /// </summary>
         public void exportFavorites(string folder, string id)
         {
+            exportFavorites(folder, id, new ClassXMLFavoritesWork().LoadCategoriesFromXML());
+        }
+
+        private void exportFavorites(string folder, string id, DataTable categories)
+        {
             Directory.CreateDirectory(folder);
             ClassXMLWebWork oWeb = new ClassXMLWebWork();
             foreach (DataRow dr in oWeb.LoadDataTableForCategorie(id).Rows)
@@ -87,9 +92,9 @@ namespace ImportFavorites
                 string file = Path.Combine(folder, getFileName(dr[DBF_Web.Name.ToString()].ToString()) + ".url");
                 File.WriteAllText(file, "[InternetShortcut]\r\nURL=" + dr[DBF_Web.url.ToString()] + "\r\n");
             }
-            foreach (DataRow dr in new ClassXMLFavoritesWork().LoadCategoriesFromXML().Select("ID_PATHER = '" + id + "'"))
+            foreach (DataRow dr in categories.Select("ID_PATHER = '" + id + "'"))
             {
-                exportFavorites(Path.Combine(folder, getFileName(dr["NAME"].ToString())), dr["ID"].ToString());
+                exportFavorites(Path.Combine(folder, getFileName(dr["NAME"].ToString())), dr["ID"].ToString(), categories);
             }
         }
 
