@@ -47,9 +47,9 @@ namespace SmartFavorites
 
 		public static void writeFile(string str,string FileName)
 		{
+			FileStream fs = null;
 			try
 			{
-				FileStream fs;
 				// An existing file is appended to, never overwritten; a missing one is created.
 				if(System.IO.File.Exists(FileName))
 					fs = new System.IO.FileStream(FileName, System.IO.FileMode.Append, System.IO.FileAccess.Write);				
@@ -67,6 +67,12 @@ namespace SmartFavorites
 				// Rethrowing this way resets the stack trace to this method.
 				throw e;
 			}
+			finally
+			{
+				// The file is closed also when the write fails.
+				if(fs != null)
+					fs.Close();
+			}
 
 		}
 
@@ -74,9 +80,16 @@ namespace SmartFavorites
 		{
 			
 			System.IO.StreamReader myFile=System.IO.File.OpenText(FileName);
-			string txtAll=myFile.ReadToEnd();
-			myFile.Close();
-			return txtAll;
+			try
+			{
+				string txtAll=myFile.ReadToEnd();
+				return txtAll;
+			}
+			finally
+			{
+				// The file is closed also when the read fails.
+				myFile.Close();
+			}
 		}
 
 

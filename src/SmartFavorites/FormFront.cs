@@ -209,7 +209,7 @@ namespace SmartFavorites
         }
 
 		/// <summary>
-		/// Fills Links with one submenu per favourite category, holding that category's links.
+		/// Fills Links with one submenu per favourite category that is not locked, holding that category's links.
 		/// </summary>
 		public void loadMenus() 
 		{
@@ -217,6 +217,11 @@ namespace SmartFavorites
 			ClassXMLFavoritesWork oCategories = new ClassXMLFavoritesWork();
 			foreach (DataRow dr in oCategories.getTableFavorites().Rows)
 			{
+				// A locked favourite shows no links until its password is typed in the main window.
+				if (new ClassXMLFavoritesWork().isCategorieLocked(dr[DBF_Categories.ID.ToString()].ToString()))
+				{
+					continue;
+				}
 				MenuItem menuLink1 = new MenuItem(dr[DBF_Categories.Name.ToString()].ToString());
 				this.menuItemRootLink.MenuItems.Add(loadWebForMenu(dr[DBF_Categories.ID.ToString()].ToString(), menuLink1));
 			}

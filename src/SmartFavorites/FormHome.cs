@@ -2098,6 +2098,7 @@ namespace SmartFavorites {
                     ClassXMLWebWork oWeb = new ClassXMLWebWork();
                     oWeb.saveWebToXML(mySelectedWeb, true);
 
+                    mySelectedNode = this.treeViewCategories.SelectedNode;
                     loadWeb();
                 }
             } catch (Exception oErr) {
@@ -2136,7 +2137,7 @@ namespace SmartFavorites {
 
                     string fileName = mySelectedWeb.web_IconPath;
                     if (fileName.Length > 0 && ClassTools.fileIsThere(fileName)) {
-                        ImageList oImageList = new ImageList(); 
+                        ImageList oImageList = this.imageListWeb;
                         Image myimg = Image.FromFile(fileName);
                         oImageList.Images.Add(myimg);
                         this.listViewWeb.SelectedItems[0].ImageIndex = oImageList.Images.Count -1;
@@ -2532,14 +2533,19 @@ namespace SmartFavorites {
             this.labelToolDelete.Enabled = true;
 
             // A missing or unreadable icon file only clears the picture. It never stops the rest
-            // of the data from being shown.
+            // of the data from being shown. The icon shown before is disposed once replaced, so
+            // its file is not held open.
             try {
+                Image oldIcon = this.pictureBoxIcon.Image;
                 string fileName = mySelectedWeb.web_IconPath;
                 if (fileName.Length > 0 && ClassTools.fileIsThere(fileName)) {
                     this.pictureBoxIcon.Image = Image.FromFile(fileName);
                 }
                 else {
                     this.pictureBoxIcon.Image = null; 
+                }
+                if (oldIcon != null) {
+                    oldIcon.Dispose();
                 }
             } catch {
             }
@@ -2567,6 +2573,7 @@ namespace SmartFavorites {
             this.textBoxWebDescription.Text = "";
 
             this.textBoxWebHead.Text = "";
+            this.textBoxToolsFromUrl.Text = "";
 
 
             this.comboBoxWebBrowse.Text = Web_PreferedBrowse.Default.ToString();
@@ -2715,13 +2722,20 @@ namespace SmartFavorites {
             }
         }
 
-        private void openMyWeb(string url) {
+        private void openMyWeb(string url, bool isSelectedWeb = true) {
             try {
                 // An unregistered copy used for more than 15 days shows the help form instead of
                 // opening the link.
                 if (!ClassTools.APP_USER_REGISTRED && ClassTools.APP_DAIS_USED > 15) {
                     FormHelp oHelp = new FormHelp();
                     oHelp.ShowDialog();
+                    return;
+                }
+
+                // A link of the Tools list is no favourite: it opens in the default browser and
+                // counts no hit.
+                if (!isSelectedWeb) {
+                    ClassURL.openWeb(url, "", (int)Web_PreferedBrowse.Default);
                     return;
                 }
 
@@ -3036,7 +3050,8 @@ namespace SmartFavorites {
                         }
                     }
 
-                    if (Isingroup) {
+                    // Links of a locked category are left out, as the tree asks its password first.
+                    if (Isingroup && !new ClassXMLFavoritesWork().isCategorieLocked(oIdCategorie)) {
                         ListViewItem oItem = oWeb.loadItem(dr);
 
                         ClassXMLFavoritesWork oCate = new ClassXMLFavoritesWork();
@@ -3140,7 +3155,7 @@ namespace SmartFavorites {
                     // A "0" row opens only when its text contains "http", so unresolved fragments
                     // are not sent to the browser.
                     if (this.listViewLinks.SelectedItems[0].Tag.ToString().Equals("0") && url.IndexOf("http") > -1) {
-                        openMyWeb(url);
+                        openMyWeb(url, false);
                     }
                     if (this.listViewLinks.SelectedItems[0].Tag.ToString().Equals("1")) {
                         url += Environment.NewLine;
@@ -3323,6 +3338,9 @@ namespace SmartFavorites {
                 int iCount = 0;
                 foreach (DataRow dr in dt.Rows) {
                     string oIdCategorie = dr[DBF_Web.PK_Categorie.ToString()].ToString() + "";
+                    if (new ClassXMLFavoritesWork().isCategorieLocked(oIdCategorie)) {
+                        continue;
+                    }
                     string oname = dr[DBF_Web.Name.ToString()].ToString() + "";
                     ListViewItem oItem = oWeb.loadItem(dr);
                     ClassXMLFavoritesWork oCate = new ClassXMLFavoritesWork();

@@ -234,6 +234,8 @@ namespace SmartFavorites
 			ManagementObjectCollection disks = searcher.Get();
 			ListViewItem listItem = new ListViewItem();
 			string diskName, driveType;
+			// The Type column names the DriveType, 0 to 6 in Win32_LogicalDisk.
+			string[] driveTypeNames = { "Unknown", "No Root Directory", "Removable Disk", "Local Disk", "Network Drive", "Compact Disc", "RAM Disk" };
 			foreach (ManagementObject disk in disks)
 			{
 				diskName = disk["Name"].ToString();
@@ -250,9 +252,10 @@ namespace SmartFavorites
 				{
 					listItem.ImageIndex = 2;
 				}
-				// Every drive is labelled "Removable Disk" whatever its DriveType.
-				listItem.SubItems.Add("Removable Disk");
+				listItem.SubItems.Add(driveTypeNames[int.Parse(driveType)]);
 			}
+			disks.Dispose();
+			searcher.Dispose();
 		}
 	}
 }

@@ -33,6 +33,13 @@ namespace System.Management
             }
             return new ManagementObjectCollection(disks);
         }
+
+        /// <summary>
+        /// Nothing is held here, unlike WMI's searcher.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 
     public class ManagementObjectCollection : IEnumerable
@@ -47,6 +54,13 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return objects.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Nothing is held here, unlike WMI's collection.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 

@@ -158,6 +158,19 @@ namespace SmartFavorites.Tests
             ClassXMLSettingWork oSetting = new ClassXMLSettingWork();
             oSetting.saveSetting(setting_keys.LastSearch.ToString(), "it's");
             Assert.Equal("it's", oSetting.getSetting(setting_keys.LastSearch.ToString(), ""));
+
+            // A locked category's links are found once its password has been typed.
+            newLink(newCategory("Bank", "0", 1, "pw"), "Bank radio", "http://bank.example");
+            using (FormHome oHome = new FormHome())
+            {
+                ((TextBox)field(oHome, "textBoxSearchText")).Text = "radio";
+                click(oHome, "labelSearchClick_Click");
+                ListView listViewWeb = (ListView)field(oHome, "listViewWeb");
+                Assert.Equal(new[] { "/News/World/BBC" }, listViewWeb.Items.Cast<ListViewItem>().Select(i => i.Text));
+                ClassDataSetStructur.APP_LASPASSWORD = "pw";
+                click(oHome, "labelSearchClick_Click");
+                Assert.Equal(new[] { "/News/World/BBC", "/Bank/Bank radio" }, listViewWeb.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
         }
 
         [Fact]
@@ -175,6 +188,16 @@ namespace SmartFavorites.Tests
             Assert.Equal(50, hits.Length);
             Assert.Equal(hits.OrderByDescending(h => h), hits);
             Assert.Equal(59, hits[0]);
+
+            string bank = newLink(newCategory("Bank", "0", 1, "pw"), "Bank", "http://bank.example");
+            ClassMDB.USER_RunDirectQuery("UPDATE G_WEB SET Hits = 99 WHERE ID = " + bank);
+            using (FormHome oHome = new FormHome())
+            {
+                click(oHome, "labelFiltrrersLoad50_Click");
+                ListView listViewWeb = (ListView)field(oHome, "listViewWeb");
+                Assert.Equal("/News/Link16", listViewWeb.Items[0].Text);
+                Assert.Equal(49, listViewWeb.Items.Count);
+            }
         }
     }
 }

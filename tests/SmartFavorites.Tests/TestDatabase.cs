@@ -27,6 +27,7 @@ namespace SmartFavorites.Tests
             ClassTools.USERPROFILE = folder;
             ClassDataSetStructur.APP_MDB = Path.Combine(folder, "GoodFavorites", "GoodFavorites.mdb");
             ClassTools.SETTING_DEFAULT_EXPLORER = Web_PreferedBrowse.Default.ToString();
+            ClassDataSetStructur.APP_LASPASSWORD = "";
             programLog = Path.Combine(folder, "programs.log");
             Environment.SetEnvironmentVariable("SMARTFAVORITES_STUB_LOG", programLog);
         }

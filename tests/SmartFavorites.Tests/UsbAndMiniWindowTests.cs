@@ -39,6 +39,7 @@ namespace SmartFavorites.Tests
             string news = newCategory("News", "0", 0, "", 1);
             newCategory("Sport", "0");
             newCategory("Empty", "0", 0, "", 1);
+            newLink(newCategory("Bank", "0", 1, "pw", 1), "Bank", "http://bank.example/");
             string bbc = newLink(news, "BBC", "http://bbc.example/");
             newLink(news, "CNN", "http://cnn.example/");
 

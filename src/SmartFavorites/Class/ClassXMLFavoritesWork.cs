@@ -311,6 +311,18 @@ namespace SmartFavorites.Class
             }
         }
 
+        /// <summary>
+        /// A protected category stays locked until its password is the last one typed right, as when it
+        /// is opened in the tree; lists outside the tree leave out its links until then.
+        /// </summary>
+        public bool isCategorieLocked(string id)
+        {
+            string name, pass;
+            int passPro, isFavorite;
+            getCategorieData(id, out name, out pass, out passPro, out isFavorite);
+            return passPro > 0 && !ClassDataSetStructur.APP_LASPASSWORD.Equals(pass);
+        }
+
         public string getCategorieName(string id)
         {
             string sqlQuery;
