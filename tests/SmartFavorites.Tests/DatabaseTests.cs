@@ -190,7 +190,7 @@ namespace SmartFavorites.Tests
             Assert.Equal(59, hits[0]);
 
             string bank = newLink(newCategory("Bank", "0", 1, "pw"), "Bank", "http://bank.example");
-            ClassMDB.USER_RunDirectQuery("UPDATE G_WEB SET Hits = 99 WHERE ID = " + bank);
+            ClassMDB.USER_RunDirectQuery("UPDATE G_WEB SET Hits = 99 WHERE ID = ?", int.Parse(bank));
             using (FormHome oHome = new FormHome())
             {
                 click(oHome, "labelFiltrrersLoad50_Click");
