@@ -68,7 +68,7 @@ namespace WepKeyGenerator
         public int LocateAsciiIndex(char Character)
         {
             // The result stays -1 when the character is absent.
-            int FinalIndex = -1;
+            int FinalIndex = (int)InitialValue.DefaultIntegerValue;
             try
             {
                 // Now loop through and locate the item in the array and reset our Index accordingly.
@@ -94,7 +94,7 @@ namespace WepKeyGenerator
         /// <returns>A string value that contains the Hex version of it.</returns>
         public string StringToHex()
         {
-            int Index = -1;
+            int Index = (int)InitialValue.DefaultIntegerValue;
             int Pos = Index;
             string Hex = string.Empty;
             try
