@@ -247,7 +247,7 @@ namespace SmartFavorites
 		  startMainx = e.X; //gets the location of the X and Y cordinates
 		  startMainy = e.Y;
 		  // The form moves itself, whatever control raised the event.
-		  m_control_main = (Control)this;
+		  m_control_main = this;
 		  draggingMain = true;
 		}     
 		

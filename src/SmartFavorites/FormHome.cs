@@ -2373,7 +2373,6 @@ namespace SmartFavorites {
             try {
                 if (mySelectedNode != null) {
                     treeViewCategories.SelectedNode = mySelectedNode;
-                    string Pk_Select = getActualCategory();
 
                     string pass = "";
                     string name = "";
@@ -2823,7 +2822,7 @@ namespace SmartFavorites {
         }
 
         private void treeViewCategories_DragOver(object sender, System.Windows.Forms.DragEventArgs e) {
-            System.Drawing.Point pt = ((TreeView)treeViewCategories).PointToClient(new Point(e.X, e.Y));
+            System.Drawing.Point pt = treeViewCategories.PointToClient(new Point(e.X, e.Y));
             TreeNode dropNode = treeViewCategories.GetNodeAt(pt);
 
             if (this.fromTreeView) {
@@ -2906,13 +2905,13 @@ namespace SmartFavorites {
             // fromTreeView must be set before DoDragDrop, because DragOver and DragDrop read it to
             // decide whether the payload is a TreeNode or a ListViewItem.
             this.fromTreeView = true;
-            ((TreeView)this.treeViewCategories).DoDragDrop(e.Item, DragDropEffects.Move);
+            this.treeViewCategories.DoDragDrop(e.Item, DragDropEffects.Move);
         }
         
         private void listViewWeb_ItemDrag(object sender, ItemDragEventArgs e) {
             // Cleared so that the drop handlers cast the payload to ListViewItem.
             this.fromTreeView = false;
-            ((ListView)listViewWeb).DoDragDrop(e.Item, DragDropEffects.Move);
+            listViewWeb.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void treeViewCategories_DragLeave(object sender, System.EventArgs e) {
@@ -2938,7 +2937,6 @@ namespace SmartFavorites {
 
         private void minimize() {
             isMaximize = false;
-            System.Drawing.Rectangle screenRect = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
 
             formState = 1;
 
@@ -3009,7 +3007,6 @@ namespace SmartFavorites {
                 foreach (DataRow dr in dt.Rows) {
                     bool Isingroup = false;
 
-                    string ocategorieId = dr[DBF_Web.ID.ToString()].ToString() + "";
                     string oIdCategorie = dr[DBF_Web.PK_Categorie.ToString()].ToString() + "";
 
                     string oname = dr[DBF_Web.Name.ToString()].ToString() + "";
@@ -3173,8 +3170,7 @@ namespace SmartFavorites {
 
         private void loaditemToListView(string data) {
             this.listViewLinks.Items.Clear();
-            string head = Environment.NewLine;
-            char[] charsDel = head.ToCharArray();
+            char[] charsDel = Environment.NewLine.ToCharArray();
             // Splitting on each character of NewLine ("\r" and "\n" separately) leaves an empty
             // entry between each pair. The filter below drops those entries, and it also drops any
             // line of a single character.
