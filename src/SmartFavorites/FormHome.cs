@@ -2637,9 +2637,9 @@ namespace SmartFavorites {
                 // InitializeComponent.
                 string PK_WEB = this.listViewWeb.SelectedItems[0].SubItems[3].Text;
 
-                ClassXMLWebWork oWoek = new ClassXMLWebWork();
+                ClassXMLWebWork oWork = new ClassXMLWebWork();
 
-                mySelectedWeb = oWoek.getWebFromXML(PK_WEB);
+                mySelectedWeb = oWork.getWebFromXML(PK_WEB);
 
                 setData();
             } catch (Exception oErr) {
@@ -2777,14 +2777,14 @@ namespace SmartFavorites {
             if (draggingMain) {
                 // The window moves by the mouse offset since MouseDown. Both sides use panelTop
                 // client coordinates, so the delta stays correct while the form moves.
-                int gotoport = m_control_main.Left + e.X - startMainx;
-                int gototop = m_control_main.Top + e.Y - startMainy;
+                int newX = m_control_main.Left + e.X - startMainx;
+                int newY = m_control_main.Top + e.Y - startMainy;
 
                 // A move is applied only while the new top and left are positive, which keeps the
                 // borderless window from being dragged past the top or left edge.
-                if (gotoport > 0 && gototop > 0) {
-                    m_control_main.Left = gotoport;
-                    m_control_main.Top = gototop;
+                if (newX > 0 && newY > 0) {
+                    m_control_main.Left = newX;
+                    m_control_main.Top = newY;
                 }
             }
         }

@@ -170,16 +170,16 @@ namespace SmartFavorites
 				return;
 			}
 			base.Cursor = Cursors.WaitCursor;
-			string text = ClassDataSetStructur.APP_MDB;
-			string text2 = ClassDataSetStructur.APP_EXE;
+			string mdbFile = ClassDataSetStructur.APP_MDB;
+			string exeFile = ClassDataSetStructur.APP_EXE;
 			// The path is the selected item's text, such as "E:", joined with "//" and the bare
 			// file name of the database.
-			string dest = listView1.SelectedItems[0].Text.ToString() + "//" + ClassFIleTools.getFileName(text);
-			string dest2 = listView1.SelectedItems[0].Text.ToString() + "//" + ClassFIleTools.getFileName(text2);
+			string mdbDest = listView1.SelectedItems[0].Text + "//" + ClassFIleTools.getFileName(mdbFile);
+			string exeDest = listView1.SelectedItems[0].Text + "//" + ClassFIleTools.getFileName(exeFile);
 			// The database is copied before the executable; with OverWrite unticked a file already
 			// on the drive is kept. The status reads "Copied OK" after both.
-			copyToDisk(text, dest);
-			copyToDisk(text2, dest2);
+			copyToDisk(mdbFile, mdbDest);
+			copyToDisk(exeFile, exeDest);
 			labelWebHits.Text = "Copied OK";
 			base.Cursor = Cursors.Default;
 		}
@@ -204,8 +204,8 @@ namespace SmartFavorites
 				return;
 			}
 			base.Cursor = Cursors.WaitCursor;
-			string text = ClassDataSetStructur.APP_MDB;
-			string source = listView1.SelectedItems[0].Text.ToString() + "//" + ClassFIleTools.getFileName(text);
+			string mdbFile = ClassDataSetStructur.APP_MDB;
+			string source = listView1.SelectedItems[0].Text + "//" + ClassFIleTools.getFileName(mdbFile);
 			// The check is on the file at the selected drive that is copied from.
 			if (!ClassFIleTools.existsFile(source))
 			{
@@ -215,7 +215,7 @@ namespace SmartFavorites
 			else
 			{
 				// Copying from the drive replaces the local database at APP_MDB.
-				ClassFIleTools.copyFile(source, text);
+				ClassFIleTools.copyFile(source, mdbFile);
 				labelWebHits.Text = "Copied OK";
 				base.Cursor = Cursors.Default;
 			}
@@ -232,7 +232,7 @@ namespace SmartFavorites
 			listView1.Items.Clear();
 			ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDisk");
 			ManagementObjectCollection disks = searcher.Get();
-			ListViewItem listItem = new ListViewItem();
+			ListViewItem listItem;
 			string diskName, driveType;
 			// The Type column names the DriveType, 0 to 6 in Win32_LogicalDisk.
 			string[] driveTypeNames = { "Unknown", "No Root Directory", "Removable Disk", "Local Disk", "Network Drive", "Compact Disc", "RAM Disk" };
