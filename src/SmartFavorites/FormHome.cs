@@ -2432,25 +2432,25 @@ namespace SmartFavorites {
             // The State text maps to the stored codes Unknom=0, OK=1, Error=2. setData uses the
             // inverse mapping, so the two must be changed together.
             if (this.comboBoxState.Text.Equals(Web_State.Unknom.ToString())) {
-                mySelectedWeb.web_State = 0;
+                mySelectedWeb.web_State = (int)Web_State.Unknom;
             }
             if (this.comboBoxState.Text.Equals(Web_State.OK.ToString())) {
-                mySelectedWeb.web_State = 1;
+                mySelectedWeb.web_State = (int)Web_State.OK;
             }
             if (this.comboBoxState.Text.Equals(Web_State.Error.ToString())) {
-                mySelectedWeb.web_State = 2;
+                mySelectedWeb.web_State = (int)Web_State.Error;
             }
 
             // The browser text maps to Default=0, InternetExplorer=1, FireFox=2. This must stay in
             // step with setData and with the order of the combo items.
             if (this.comboBoxWebBrowse.Text.Equals(Web_PreferedBrowse.Default.ToString())) {
-                mySelectedWeb.web_WebPreferencesBrowse = 0;
+                mySelectedWeb.web_WebPreferencesBrowse = (int)Web_PreferedBrowse.Default;
             }
             if (this.comboBoxWebBrowse.Text.Equals(Web_PreferedBrowse.InternetExplorer.ToString())) {
-                mySelectedWeb.web_WebPreferencesBrowse = 1;
+                mySelectedWeb.web_WebPreferencesBrowse = (int)Web_PreferedBrowse.InternetExplorer;
             }
             if (this.comboBoxWebBrowse.Text.Equals(Web_PreferedBrowse.FireFox.ToString())) {
-                mySelectedWeb.web_WebPreferencesBrowse = 2;
+                mySelectedWeb.web_WebPreferencesBrowse = (int)Web_PreferedBrowse.FireFox;
             }
 
             // Bold is stored as 1 for "Yes" and 0 otherwise. Elsewhere any value above 0 is shown
@@ -2490,23 +2490,23 @@ namespace SmartFavorites {
 
             this.textBoxWebHead.Text = "";
 
-            if (mySelectedWeb.web_State == 0) {
+            if (mySelectedWeb.web_State == (int)Web_State.Unknom) {
                 this.comboBoxState.Text = Web_State.Unknom.ToString();
             }
-            if (mySelectedWeb.web_State == 1) {
+            if (mySelectedWeb.web_State == (int)Web_State.OK) {
                 this.comboBoxState.Text = Web_State.OK.ToString();
             }
-            if (mySelectedWeb.web_State == 2) {
+            if (mySelectedWeb.web_State == (int)Web_State.Error) {
                 this.comboBoxState.Text = Web_State.Error.ToString();
             }
 
-            if (mySelectedWeb.web_WebPreferencesBrowse == 0) {
+            if (mySelectedWeb.web_WebPreferencesBrowse == (int)Web_PreferedBrowse.Default) {
                 this.comboBoxWebBrowse.Text = Web_PreferedBrowse.Default.ToString();
             }
-            if (mySelectedWeb.web_WebPreferencesBrowse == 1) {
+            if (mySelectedWeb.web_WebPreferencesBrowse == (int)Web_PreferedBrowse.InternetExplorer) {
                 this.comboBoxWebBrowse.Text = Web_PreferedBrowse.InternetExplorer.ToString();
             }
-            if (mySelectedWeb.web_WebPreferencesBrowse == 2) {
+            if (mySelectedWeb.web_WebPreferencesBrowse == (int)Web_PreferedBrowse.FireFox) {
                 this.comboBoxWebBrowse.Text = Web_PreferedBrowse.FireFox.ToString();
             }
 
